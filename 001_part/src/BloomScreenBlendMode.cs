@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// How bloom is blended onto the screen image.
+/// </summary>
+[Serializable]
+public enum BloomScreenBlendMode
+{
+	Screen = 0,
+	Add = 1,
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class FreeCamera : MonoBehaviour {
+
+	public float Speed = 10.0f;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		float f = 1.0f;
+
+		if(Input.GetKey(KeyCode.LeftShift))
+		{
+			f = 2.0f;
+		}
+
+
+		// Shift doubles the speed; Time.deltaTime keeps movement per second independent of frame
+		// rate.
+		transform.position += ( transform.forward * Input.GetAxis("Vertical") + transform.right * Input.GetAxis("Horizontal") ) * Speed * f * Time.deltaTime;
+
+	}
+}
