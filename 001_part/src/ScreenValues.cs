@@ -41,8 +41,7 @@ public class ScreenValues : MonoBehaviour
         leftInset.height = Screen.height;
         leftpad.pixelInset = leftInset;
         Rect rightInset = rightpad.pixelInset;
-        // With a 800-wide screen this puts the right pad at x = 1200.
-        rightInset.x = Screen.width + Screen.width/2;
+        rightInset.x = Screen.width/2;
         rightInset.y = Screen.height/2 - Screen.height/2;
         rightInset.width = Screen.width/2;
         rightInset.height = Screen.height;

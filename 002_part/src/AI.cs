@@ -175,6 +175,7 @@ public class AI : MonoBehaviour
 
         if (Target && forattack)
         {
+            AttackTimer();
             Vector3 distanceToTarget = Target.position - transform.position;
             float dotProductTowardsEnemy = Vector3.Dot(distanceToTarget, transform.forward);
 
@@ -195,8 +196,6 @@ public class AI : MonoBehaviour
                     AIAnimation.CrossFade(IdleAnimation.name.ToString());
                 }
 
-                // AttackTimer only counts down while running toward the target, so the cooldown
-                // does not tick while the enemy stands in range.
                 if (CanAttack())
                 {
                     AttackTarget();
@@ -210,7 +209,6 @@ public class AI : MonoBehaviour
                 _NavMesh.speed = RunSpeed;
                 _NavMesh.SetDestination(Target.position);
                 AIAnimation.CrossFade(RunAnimation.name.ToString());
-                AttackTimer();
             }
         }
     }

@@ -24,7 +24,7 @@ public class Hit_Body : AS_BulletHiter {
 
         // The scene must contain an object named AnimalKillnScore and one tagged UIManager, or
         // these lookups fail.
-        GameObject.Find("AnimalKillnScore").GetComponent<animalKillnScore>().BodyHit();
+        GameObject.Find("AnimalKillnScore").GetComponent<score>().BodyHit();
         uimanager.showlabel(true);         
 
     }

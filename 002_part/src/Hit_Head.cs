@@ -23,7 +23,7 @@ public class Hit_Head : AS_BulletHiter {
 
         AddAudio(hit.point);
         base.OnHit(hit, bullet);
-       GameObject.Find("AnimalKillnScore").GetComponent<animalKillnScore>().HeadHit();
+       GameObject.Find("AnimalKillnScore").GetComponent<score>().HeadHit();
         uimanager.showlabel(false);
     }
 

@@ -180,7 +180,7 @@ public class score : MonoBehaviour {
 	/// </summary>
 	IEnumerator LoadingWindow()
 	{
-		yield return new WaitForSeconds(1);
+		yield return new WaitForSecondsRealtime(1);
 		loadingbool = false;
 
 		GameObject.Find ("AS_ActionCamera").GetComponent<AS_ActionCamera>().enabled = true;

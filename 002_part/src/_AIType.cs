@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Kinds of enemy.
+/// </summary>
+[Serializable]
+public enum _AIType
+{
+}
