@@ -182,10 +182,6 @@ namespace UnityEngine
                 gameObject.components.ForEach(c => c.destroyed = true);
                 gameObject.transform.children.ForEach(c => Kill(c.gameObject));
             }
-            else if (obj is Component component)
-            {
-                component.gameObject.components.Remove(component);
-            }
         }
     }
 }

@@ -17,7 +17,7 @@ namespace UnityEngine
         /// <summary>False when null or destroyed, as Unity's objects test.</summary>
         public static implicit operator bool(Object obj) => obj != null && !obj.destroyed;
 
-        /// <summary>Destroys the object at the end of the frame.</summary>
+        /// <summary>Destroys a GameObject, with its children and components, at the end of the frame.</summary>
         public static void Destroy(Object obj) => Host.doomed.Add(obj);
     }
 
@@ -29,7 +29,7 @@ namespace UnityEngine
 
         public Transform transform { get; }
 
-        public GameObject(string name = "New Game Object")
+        public GameObject(string name)
         {
             this.name = name;
             transform = AddComponent<Transform>();
