@@ -66,7 +66,7 @@ public class EnemyTests : Play
     }
 
     [Fact]
-    public void InRangeTheEnemyTurnsToThePlayerAndHitsItEveryCooldownUntilItIsDead()
+    public void InRangeTheEnemyTurnsToThePlayerFollowsItAndHitsItEveryCooldownUntilItIsDead()
     {
         StartHunt();
         var health = Get<PlayerHealth>("Player");
@@ -76,6 +76,10 @@ public class EnemyTests : Play
         Assert.True(Vector3.Dot(Enemy.transform.forward, toPlayer) > 0.9f);
         Host.Run(Enemy.AttackCooldown + 0.1f);
         Assert.Equal(80, health.Health);
+        Host.Axes["Vertical"] = -1;
+        Host.Run(0.5f);
+        Host.Axes["Vertical"] = 0;
+        RunUntil(() => Enemy.AIAnimation.playing == "Attack");
         health.Health = 10;
         Host.Run(2 * (Enemy.AttackCooldown + 0.1f));
         Assert.True(health.IsDead());

@@ -207,6 +207,7 @@ public class AI : MonoBehaviour
             else
             {
                 _NavMesh.speed = RunSpeed;
+                _NavMesh.Resume();
                 _NavMesh.SetDestination(Target.position);
                 AIAnimation.CrossFade(RunAnimation.name.ToString());
             }
@@ -266,6 +267,7 @@ public class AI : MonoBehaviour
         }
 
         _NavMesh.speed = WalkSpeed;
+        _NavMesh.Resume();
         _NavMesh.SetDestination(WanderPosition);
         AIAnimation.CrossFade(WalkAnimation.name.ToString());
 
@@ -276,9 +278,9 @@ public class AI : MonoBehaviour
             AIAnimation.CrossFade(IdleAnimation.name.ToString());
         }
 
-        // Picks a new point when the agent has no path, for example when the random point cannot
-        // be reached.
-        if (!_NavMesh.hasPath)
+        // Picks a new point when the agent has no path once it is computed, for example when the
+        // random point cannot be reached.
+        if (!_NavMesh.pathPending && !_NavMesh.hasPath)
         {
             PickNewLocation();
         }
@@ -333,6 +335,7 @@ public class AI : MonoBehaviour
             else
             {
                 AIAnimation.CrossFade(WalkAnimation.name.ToString());
+                _NavMesh.Resume();
                 _NavMesh.SetDestination(nextWaypointPosition);
                 _NavMesh.speed = WalkSpeed;
             }

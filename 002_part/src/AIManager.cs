@@ -44,8 +44,11 @@ public class AIManager : MonoBehaviour
             Gizmos.color = color;
         }
 
-        // Closes the loop by joining the first real waypoint to the last one.
-        Gizmos.DrawLine(Waypoints[1].position, Waypoints[Waypoints.Length - 1].position);
+        // Closes the loop by joining the first real waypoint to the last one, once there is one.
+        if (Waypoints.Length > 1)
+        {
+            Gizmos.DrawLine(Waypoints[1].position, Waypoints[Waypoints.Length - 1].position);
+        }
 
 
         //Player
