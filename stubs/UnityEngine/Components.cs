@@ -2,6 +2,8 @@
 // GUITexture, Gizmos): only what the game's scripts call. Nothing is rendered or heard: each keeps
 // the state that the scripts set, GUI and Gizmos record their calls with Host, and Physics casts
 // rays against sphere colliders.
+using System.Linq;
+
 namespace UnityEngine
 {
     public class AudioClip : Object
@@ -71,9 +73,9 @@ namespace UnityEngine
         {
             hitInfo = default;
             var dir = direction.normalized;
-            foreach (var gameObject in Host.Objects)
+            foreach (var gameObject in Host.Objects.Where(o => o.activeInHierarchy))
             {
-                foreach (var sphere in gameObject.activeInHierarchy ? gameObject.GetComponents<SphereCollider>() : new SphereCollider[0])
+                foreach (var sphere in gameObject.GetComponents<SphereCollider>())
                 {
                     var offset = origin - sphere.transform.position;
                     float b = Vector3.Dot(offset, dir), c = Vector3.Dot(offset, offset) - sphere.radius * sphere.radius;
