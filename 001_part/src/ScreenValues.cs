@@ -14,9 +14,7 @@ public class ScreenValues : MonoBehaviour
     {
         Rect leftInset = leftpad.pixelInset;
         leftInset.x = 0;
-        // Subtracting the same half from itself always yields 0, so the left pad starts at the
-        // bottom edge.
-        leftInset.y = Screen.height/2 - Screen.height/2;
+        leftInset.y = 0;
         leftInset.width = Screen.width/2;
         leftInset.height = Screen.height;
         leftpad.pixelInset = leftInset;
@@ -36,13 +34,13 @@ public class ScreenValues : MonoBehaviour
     {
         Rect leftInset = leftpad.pixelInset;
         leftInset.x = 0;
-        leftInset.y = Screen.height/2 - Screen.height/2;
+        leftInset.y = 0;
         leftInset.width = Screen.width/2;
         leftInset.height = Screen.height;
         leftpad.pixelInset = leftInset;
         Rect rightInset = rightpad.pixelInset;
         rightInset.x = Screen.width/2;
-        rightInset.y = Screen.height/2 - Screen.height/2;
+        rightInset.y = 0;
         rightInset.width = Screen.width/2;
         rightInset.height = Screen.height;
         rightpad.pixelInset = rightInset;
