@@ -189,11 +189,11 @@ public class AI : MonoBehaviour
 
                 if (AttackAnimation != null)
                 {
-                    AIAnimation.CrossFade(AttackAnimation.name.ToString());
+                    AIAnimation.CrossFade(AttackAnimation.name);
                 }
                 else
                 {
-                    AIAnimation.CrossFade(IdleAnimation.name.ToString());
+                    AIAnimation.CrossFade(IdleAnimation.name);
                 }
 
                 if (CanAttack())
@@ -209,7 +209,7 @@ public class AI : MonoBehaviour
                 _NavMesh.speed = RunSpeed;
                 _NavMesh.Resume();
                 _NavMesh.SetDestination(Target.position);
-                AIAnimation.CrossFade(RunAnimation.name.ToString());
+                AIAnimation.CrossFade(RunAnimation.name);
             }
         }
     }
@@ -225,7 +225,7 @@ public class AI : MonoBehaviour
 
         if (ph != null)
         {
-            if (!GetTarget().GetComponent<PlayerHealth>().IsDead())
+            if (!ph.IsDead())
             {
                 ph.RemoveHealth(Damage);
                 // Starting the cooldown makes CanAttack false until AttackTimer brings AttackTime
@@ -269,13 +269,13 @@ public class AI : MonoBehaviour
         _NavMesh.speed = WalkSpeed;
         _NavMesh.Resume();
         _NavMesh.SetDestination(WanderPosition);
-        AIAnimation.CrossFade(WalkAnimation.name.ToString());
+        AIAnimation.CrossFade(WalkAnimation.name);
 
         if ((WanderPosition - transform.position).magnitude < _NavMesh.stoppingDistance)
         {
             Debug.Log("Reached Wander Position");
             PickNewLocation();
-            AIAnimation.CrossFade(IdleAnimation.name.ToString());
+            AIAnimation.CrossFade(IdleAnimation.name);
         }
 
         // Picks a new point when the agent has no path once it is computed, for example when the
@@ -325,7 +325,7 @@ public class AI : MonoBehaviour
                         WaypointPauseTime = 0;
                     }
 
-                    AIAnimation.CrossFade(IdleAnimation.name.ToString());
+                    AIAnimation.CrossFade(IdleAnimation.name);
                 }
                 else
                 {
@@ -334,7 +334,7 @@ public class AI : MonoBehaviour
             }
             else
             {
-                AIAnimation.CrossFade(WalkAnimation.name.ToString());
+                AIAnimation.CrossFade(WalkAnimation.name);
                 _NavMesh.Resume();
                 _NavMesh.SetDestination(nextWaypointPosition);
                 _NavMesh.speed = WalkSpeed;
