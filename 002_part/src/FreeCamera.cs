@@ -11,17 +11,17 @@ public class FreeCamera : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		float f = 1.0f;
+		float speedFactor = 1.0f;
 
 		if(Input.GetKey(KeyCode.LeftShift))
 		{
-			f = 2.0f;
+			speedFactor = 2.0f;
 		}
 
 
 		// Shift doubles the speed; Time.deltaTime keeps movement per second independent of frame
 		// rate.
-		transform.position += ( transform.forward * Input.GetAxis("Vertical") + transform.right * Input.GetAxis("Horizontal") ) * Speed * f * Time.deltaTime;
+		transform.position += ( transform.forward * Input.GetAxis("Vertical") + transform.right * Input.GetAxis("Horizontal") ) * Speed * speedFactor * Time.deltaTime;
 
 	}
 }
