@@ -33,7 +33,7 @@ public class PlayerAttack : MonoBehaviour
             {
                 if (ai.GetTarget() == null)
                 {
-                    // as we have now attacked it into now automatically chasing us
+                    // we attacked it, so it now chases us
                     ai.SetTarget(transform);
                 }
 
