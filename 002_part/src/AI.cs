@@ -62,7 +62,7 @@ public class AI : MonoBehaviour
 
      private CharacterController _controller;
 
-    private float minTime = 0.1f;
+    private float smoothTime = 0.1f;
 
     void Awake()
     {
@@ -86,13 +86,13 @@ public class AI : MonoBehaviour
         moveDirection *= WalkSpeed;
         moveDirection.y -= gravity * Time.deltaTime;
 
-        Vector3 lookP = Quaternion.LookRotation(target.position - transform.position).eulerAngles;
+        Vector3 lookAngles = Quaternion.LookRotation(target.position - transform.position).eulerAngles;
 
 
         Vector3 rot = transform.rotation.eulerAngles;
-        // Only yaw is smoothed toward the target, with minTime as the damping time and maxRotSpeed
+        // Only yaw is smoothed toward the target, with smoothTime as the damping time and maxRotSpeed
         // as the cap; pitch and roll are left as they are.
-        transform.rotation = Quaternion.Euler(rot.x, Mathf.SmoothDampAngle(rot.y, lookP.y, ref velocity, minTime, maxRotSpeed), rot.z);
+        transform.rotation = Quaternion.Euler(rot.x, Mathf.SmoothDampAngle(rot.y, lookAngles.y, ref velocity, smoothTime, maxRotSpeed), rot.z);
     }
 
     void Start()
