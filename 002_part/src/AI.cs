@@ -177,7 +177,6 @@ public class AI : MonoBehaviour
         {
             AttackTimer();
             Vector3 distanceToTarget = Target.position - transform.position;
-            float dotProductTowardsEnemy = Vector3.Dot(distanceToTarget, transform.forward);
 
 
             // Compares against the stopping distance set in Update, which while chasing is
