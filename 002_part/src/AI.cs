@@ -90,8 +90,8 @@ public class AI : MonoBehaviour
 
 
         Vector3 rot = transform.rotation.eulerAngles;
-        // Only yaw is smoothed toward the target, with smoothTime as the damping time and maxRotSpeed
-        // as the cap; pitch and roll are left as they are.
+        // Only yaw is smoothed toward the target, with smoothTime as the damping time and
+        // maxRotSpeed as the cap; pitch and roll are left as they are.
         transform.rotation = Quaternion.Euler(rot.x, Mathf.SmoothDampAngle(rot.y, lookAngles.y, ref velocity, smoothTime, maxRotSpeed), rot.z);
     }
 
